@@ -15,7 +15,7 @@ namespace SolriMex.Application
             Validate();
         }
 
-        private Regex m_instanceNameRegex = new Regex("^[a-zA-Z0-9_]+$");
+        private Regex m_instanceNameRegex = new Regex(CommandLineArgs.INSTANCENAME_REGEX);
 
         private LaunchArgs()
         {
