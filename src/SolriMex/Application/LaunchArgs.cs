@@ -76,7 +76,7 @@ namespace SolriMex.Application
             {
                 if (!AllowInstanceName)
                 {
-                    throw new ArgumentException($"Name for instance is not allowed.");
+                    throw new ArgumentException("Name for instance is not allowed.");
                 }
                 if (!m_instanceNameRegex.IsMatch(InstanceName))
                 {
